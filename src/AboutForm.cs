@@ -150,7 +150,7 @@ namespace SELREBEX
             lblDescription.TabIndex = 1;
 
             lblDescription.Text =
-                "Professional File Search & Copy Utility";
+                "Professional File Search && Copy Utility";
 
             lblDescription.TextAlign =
                 ContentAlignment.MiddleCenter;

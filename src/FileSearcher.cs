@@ -39,8 +39,8 @@ namespace SELREBEX
                 foreach (string file in
                     Directory.EnumerateFiles(folder))
                 {
-                    // The dot is removed and case is ignored, so entries must come without a dot.
-                    // "txt" matches "A.TXT", but ".txt" matches nothing.
+                    // The dot is removed and case is ignored on both sides, so "txt", ".txt" and
+                    // " .TXT " all match "A.TXT".
                     string ext =
                         Path.GetExtension(file)
                         .Replace(".", "")
@@ -48,7 +48,7 @@ namespace SELREBEX
 
                     foreach (string e in extensions)
                     {
-                        if (ext == e.Trim().ToLower())
+                        if (ext == e.Trim().Replace(".", "").ToLower())
                         {
                             result.Add(file);
                             // A file is added only once, even if an extension appears twice in the
