@@ -299,9 +299,6 @@ namespace SELREBEX
             Controls.Add(lblCopyright);
             Controls.Add(btnClose);
 
-            btnClose.Click +=
-                new EventHandler(btnClose_Click);
-
             lnkYoutube.LinkClicked +=
                 new LinkLabelLinkClickedEventHandler(
                     lnkYoutube_LinkClicked);

@@ -34,6 +34,25 @@ namespace SELREBEX.Tests
 
             Assert.False(form.Visible);
             Assert.True(form.IsDisposed);
+
+            // One click closes once: a closing that the host cancels is asked only once.
+            using (AboutForm kept = new AboutForm())
+            {
+                int closings = 0;
+
+                kept.FormClosing += (sender, e) =>
+                {
+                    closings++;
+                    e.Cancel = true;
+                };
+
+                kept.Show();
+
+                ((Button)kept.Controls["btnClose"]).PerformClick();
+
+                Assert.Equal(1, closings);
+                Assert.True(kept.Visible);
+            }
         }
 
         [Fact]
